@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace FlowTraySkin.Resources.Templates
+{
+    public partial class RadioTab : ResourceDictionary
+    {
+    }
+}
