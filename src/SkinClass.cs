@@ -25,6 +25,7 @@ namespace FlowTraySkin
 
         public void DisplayAboutBox()
         {
+            int brandingType = BrandingType;
             // The window is borderless and transparent, so the rounded border of AboutBox is the
             // only frame shown.
             var about = new Window
@@ -34,7 +35,7 @@ namespace FlowTraySkin
                 WindowStyle = WindowStyle.None,
                 ShowInTaskbar = false,
                 WindowStartupLocation = WindowStartupLocation.CenterScreen,
-                Content = new AboutBox(BrandingString, BrandingType),
+                Content = new AboutBox(BrandingString, brandingType),
                 Height = 240,
                 Width = 500
             };

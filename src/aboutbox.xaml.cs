@@ -18,6 +18,7 @@ namespace FlowTraySkin
             InitializeComponent();
 
             tbAbout.Text = $"{Flow.Core.Localization.LocalizableStrings.NamedStrings.About} {BrandingString}";
+            tbBranding.Text = BrandingString;
             // Slice GUI wins over BrandingType, so the slice image shows whatever type the caller
             // passes.
             if (SmartAudioConfiguration.Instance.SliceGuiEnabled)
@@ -55,6 +56,12 @@ namespace FlowTraySkin
             // DisplayAboutBox.
             Window parentWindow = Window.GetWindow(this);
             parentWindow.KeyDown += HandleKeyPress;
+            ((Storyboard)Resources["FormFade"]).Begin(this);
+        }
+
+        private void Close_Click(object sender, RoutedEventArgs e)
+        {
+            Window.GetWindow(this).Close();
         }
 
         private void HandleKeyPress(object sender, KeyEventArgs e)
