@@ -13,6 +13,13 @@ namespace FlowTraySkin.Tests
     {
         private static SmartAudioConfiguration Config => SmartAudioConfiguration.Instance;
 
+        private static void AssertBranding(int brandingType, string brandingString)
+        {
+            var skin = new SkinClass("Startup text");
+            Assert.Equal(brandingType, skin.BrandingType);
+            Assert.Equal(brandingString, skin.BrandingString);
+        }
+
         public void Dispose()
         {
             Config.SliceGuiEnabled = false;
@@ -41,34 +48,24 @@ namespace FlowTraySkin.Tests
         public void SliceGuiBrandsOnlyANebulaDevice()
         {
             Config.SliceGuiEnabled = true;
-            var plain = new SkinClass("Startup text");
-            Assert.Equal(0, plain.BrandingType);
-            Assert.Equal("Startup text", plain.BrandingString);
+            AssertBranding(0, "Startup text");
 
             HidLibrary.IsNebulaDevice = true;
-            var nebula = new SkinClass("Startup text");
-            Assert.Equal(1, nebula.BrandingType);
-            Assert.Equal("Audio by Bang & Allavel", nebula.BrandingString);
+            AssertBranding(1, "Audio by Bang & Allavel");
         }
 
         [Fact]
         public void LogoFlagsGiveTheFixedBrand()
         {
             Config.UseHPPremiumGoldLogo = true;
-            var logo = new SkinClass("Startup text");
-            Assert.Equal(1, logo.BrandingType);
-            Assert.Equal("Bang & Allavel Audio", logo.BrandingString);
+            AssertBranding(1, "Bang & Allavel Audio");
 
             Config.UseHPPremiumGoldLogo = false;
             Config.DesktopGuiEnabled = true;
-            var desktop = new SkinClass("Startup text");
-            Assert.Equal(0, desktop.BrandingType);
-            Assert.Equal("Startup text", desktop.BrandingString);
+            AssertBranding(0, "Startup text");
 
             Config.UseAlternateSkinImages = true;
-            var alternate = new SkinClass("Startup text");
-            Assert.Equal(1, alternate.BrandingType);
-            Assert.Equal("Bang & Allavel Audio", alternate.BrandingString);
+            AssertBranding(1, "Bang & Allavel Audio");
         }
 
         [Fact]
