@@ -27,7 +27,7 @@ namespace FlowTraySkin
                 imgBranding.Visibility = Visibility.Visible;
                 tbBranding.Visibility = Visibility.Hidden;
             }
-            else if (BrandingType == 2)
+            else if (BrandingType == 1)
             {
                 imgBranding.Source = new BitmapImage(new Uri("pack://application:,,,/FlowTraySkin;component/Resources/Images/About2.png", UriKind.RelativeOrAbsolute));
                 imgBranding.Visibility = Visibility.Visible;
