@@ -66,7 +66,6 @@ namespace FlowTraySkin
 
         private void HandleKeyPress(object sender, KeyEventArgs e)
         {
-            bool is32bit = Flow.Core.Utilities.SharedUtils.AppIs32Bit;
         }
     }
 }
