@@ -1,4 +1,3 @@
-using Flow.Core;
 using Flow.Core.Client;
 using System;
 using System.Reflection;
@@ -7,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
-using System.Windows.Threading;
 
 namespace FlowTraySkin
 {
